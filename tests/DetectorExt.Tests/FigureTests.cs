@@ -142,9 +142,9 @@ namespace DetectorExt.Tests
             Assert.Equal(0.5, trapezium.RotationRadius, 9);
         }
 
-        internal static void AssertNear(Vertex expected, Vertex actual)
+        internal static void AssertNear(Vertex expected, Vertex actual, double tolerance = 1e-9)
         {
-            Assert.True((expected - actual).Length < 1e-9, string.Format("expected ({0}, {1}), got ({2}, {3})",
+            Assert.True((expected - actual).Length < tolerance, string.Format("expected ({0}, {1}), got ({2}, {3})",
                 expected.X, expected.Y, actual.X, actual.Y));
         }
     }

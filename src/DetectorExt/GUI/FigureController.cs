@@ -8,24 +8,29 @@ using Figures.GUI;
 namespace DetectorExt.GUI
 {
     /// <summary>
-    /// Maps each value of the enum T to at most one figure on the video control; a figure's Id
-    /// carries the enum name so saved figures can be matched back to their zone.
+    /// Maps each value of T, an enum or an int, to at most one figure on the video control; a
+    /// figure's Id carries the value so saved figures can be matched back to their zone.
     /// </summary>
     internal class FigureController<T> where T : struct
     {
         private AreaVideoControl _areaControl;
 
-        private Dictionary<T, FigureCell> _cells;
+        private Dictionary<T, ICell> _cells;
 
         public event EventHandler<NeedFigureArgs> OnNeedFigure;
 
+        /// <summary>
+        /// Raised after a cell's x removed its figure.
+        /// </summary>
+        public event EventHandler<ContainingEventArgs<T>> OnRemoveFigure;
+
         private Dictionary<T, IFigure> _figures = new Dictionary<T, IFigure>();
 
-        public FigureController(Dictionary<T, FigureCell> cells, AreaVideoControl areaControl)
+        public FigureController(Dictionary<T, ICell> cells, AreaVideoControl areaControl)
         {
-            // The generic constraint only guarantees a struct, so the enum requirement is enforced
-            // at run time.
-            if (!typeof(T).IsEnum)
+            // The generic constraint only guarantees a struct, so the enum or int requirement is
+            // enforced at run time.
+            if (!typeof(T).IsEnum && typeof(T) != typeof(int))
                 throw new ArgumentException();
 
             _cells = ParameterHelper.CheckNull(cells);
@@ -33,21 +38,31 @@ namespace DetectorExt.GUI
 
             _areaControl.Figures.OnNeedFigure += onNeedFigure;
             foreach (var cell in _cells.Values)
-            {
-                cell.OnSelectionChanged += onSelectionChanged;
-                cell.OnDisabled += onDisabled;
-            }
+                register(cell);
+        }
+
+        private void register(ICell cell)
+        {
+            cell.OnSelectionChanged += onSelectionChanged;
+            cell.OnDisabled += onDisabled;
         }
 
         public class NeedFigureArgs : EventArgs
         {
-            public NeedFigureArgs(T figureType)
+            public NeedFigureArgs(T figureType, ICell cell)
             {
                 FigureType = figureType;
+                Cell = cell;
             }
 
             public IFigure Figure { get; set; }
-            public T FigureType { get; private set; }
+            public T FigureType { get; set; }
+
+            /// <summary>
+            /// The selected cell, or null; a handler that sets one with a new FigureType adds a
+            /// zone.
+            /// </summary>
+            public ICell Cell { get; set; }
         }
 
         public void Setup(IFigure[] figures)
@@ -61,7 +76,7 @@ namespace DetectorExt.GUI
                     T type;
                     // Figures whose Id does not parse as a value of T are skipped, so they never
                     // reach the control or the map.
-                    if (Enum.TryParse(figure.Id, out type))
+                    if (tryParse(figure.Id, out type))
                     {
                         _figures[type] = figure;
                         _areaControl.Figures.Add(figure);
@@ -88,6 +103,47 @@ namespace DetectorExt.GUI
                 }
                 return figures.ToArray();
             }
+        }
+
+        private static bool tryParse(string id, out T type)
+        {
+            int number;
+            type = default(T);
+            if (typeof(T) != typeof(int))
+                return Enum.TryParse(id, out type);
+            if (!int.TryParse(id, out number))
+                return false;
+            type = (T)(object)number;
+            return true;
+        }
+
+        /// <summary>
+        /// Moves the cell and figure of from to to; where from has none, to's is removed.
+        /// </summary>
+        public void ChangeFigureType(T from, T to)
+        {
+            move(_cells, from, to);
+            move(_figures, from, to);
+        }
+
+        private static void move<TValue>(Dictionary<T, TValue> map, T from, T to)
+        {
+            TValue value;
+            if (map.TryGetValue(from, out value))
+                map[to] = value;
+            else
+                map.Remove(to);
+            map.Remove(from);
+        }
+
+        /// <summary>
+        /// Rewrites each figure's Id from its key and repaints.
+        /// </summary>
+        public void UpdateFigures()
+        {
+            foreach (var type in _figures.Keys)
+                _figures[type].Id = type.ToString();
+            _areaControl.Invalidate(true);
         }
 
         public T GetFigureType(IFigure figure)
@@ -123,8 +179,20 @@ namespace DetectorExt.GUI
             var selectedType = this.selectedType;
 
             // Guards against default(T) standing for "nothing selected" when that value has no
-            // cell.
-            if (_cells.Keys.Contains(selectedType))
+            // cell: then the handler may add a zone with a cell of its own.
+            if (!_cells.Keys.Contains(selectedType))
+            {
+                var newArgs = new NeedFigureArgs(selectedType, null);
+                CSU.Call(this, OnNeedFigure, newArgs);
+                if (newArgs.Figure != null && newArgs.Cell != null)
+                {
+                    _cells[newArgs.FigureType] = newArgs.Cell;
+                    register(newArgs.Cell);
+                    _figures[newArgs.FigureType] = newArgs.Figure;
+                    e.Figure = newArgs.Figure;
+                }
+            }
+            else
             {
                 IFigure figure;
                 // Any existing figure for the zone is removed first, keeping one figure per zone
@@ -135,7 +203,7 @@ namespace DetectorExt.GUI
                     _figures.Remove(selectedType);
                 }
 
-                var args = new NeedFigureArgs(selectedType);
+                var args = new NeedFigureArgs(selectedType, _cells[selectedType]);
                 CSU.Call(this, OnNeedFigure, args);
 
                 if (args.Figure != null)
@@ -148,7 +216,7 @@ namespace DetectorExt.GUI
 
         private void onSelectionChanged(object sender, EventArgs e)
         {
-            var cell = sender as FigureCell;
+            var cell = sender as ICell;
             // Selecting one cell deselects all others and mirrors that selection onto their
             // figures.
             if(cell.IsSelected)
@@ -180,6 +248,7 @@ namespace DetectorExt.GUI
                 _figures.Remove(type);
                 _areaControl.Figures.Remove(figure);
                 _areaControl.Invalidate(true);
+                CSU.Call(this, OnRemoveFigure, new ContainingEventArgs<T>(type));
             }
         }
 
