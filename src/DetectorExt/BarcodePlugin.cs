@@ -29,6 +29,7 @@ namespace DetectorExt
             // On Cancel the message is left unchanged.
             if (form.ShowDialog() == DialogResult.OK)
                 Message.SetXmlParam(AREA, FigureFactory.FiguresToData(form.Figures));
+            form.Dispose();
         }
     }
 }

@@ -39,6 +39,7 @@ namespace DetectorExt
                 Message.SetParam(Constants.DIRECTION, form.Direction);
                 Message.SetParam(Constants.MEN_IN_CROWD, form.MenInCrowd);
             }
+            form.Dispose();
         }
     }
 }

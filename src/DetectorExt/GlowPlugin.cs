@@ -31,6 +31,7 @@ namespace DetectorExt
                 Message.SetXmlParam(AREA, FigureFactory.FiguresToData(form.Figures));
                 Message.SetParam(Constants.LIGHT_COUNT, form.LightCount);
             }
+            form.Dispose();
         }
     }
 }

@@ -33,6 +33,7 @@ namespace DetectorExt
                 Message.SetParam(Constants.SENSIVITY, form.Sensivity);
                 Message.SetParam(Constants.HUMAN_SIZE, form.HumanSize);
             }
+            form.Dispose();
         }
     }
 }

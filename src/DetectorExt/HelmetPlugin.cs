@@ -53,6 +53,7 @@ namespace DetectorExt
                 Message.SetParam(Constants.PREDICTION_LEARNING_RATE, (double)form.PredictionLearningRate);
                 Message.SetParam(Constants.PREDICTION_ITERATIONS, form.PredictionIterations);
             }
+            form.Dispose();
         }
     }
 }

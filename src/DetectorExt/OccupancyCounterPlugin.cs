@@ -37,6 +37,7 @@ namespace DetectorExt
                 Message.SetParam(Constants.REPORT_FREQUENCY, form.ReportFrequency);
                 Message.SetParam(Constants.USE_INTERLACED_FRAME, form.UseInterlacedFrame);
             }
+            form.Dispose();
         }
     }
 }

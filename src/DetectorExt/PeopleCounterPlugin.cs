@@ -33,6 +33,7 @@ namespace DetectorExt
                 Message.SetParam(Constants.USE_INTERLACED_FRAME, form.UseInterlacedFrame);
                 Message.SetParam(Constants.HUMAN_SIZE, form.HumanSize);
             }
+            form.Dispose();
         }
     }
 }

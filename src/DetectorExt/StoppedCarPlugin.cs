@@ -34,6 +34,7 @@ namespace DetectorExt
                 Message.SetParam(Constants.DIRECTION, form.Direction);
                 Message.SetParam(Constants.STOP_DURATION, form.StopDuration);
             }
+            form.Dispose();
         }
 
         /// <summary>

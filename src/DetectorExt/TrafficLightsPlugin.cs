@@ -35,6 +35,7 @@ namespace DetectorExt
                 Message.SetParam(Constants.SENSIVITY, form.Sensivity);
                 Message.SetParam(Constants.REPORT_FREQUENCY, form.ReportFrequency);
             }
+            form.Dispose();
         }
     }
 }

@@ -27,6 +27,7 @@ namespace DetectorExt
             // Only the zones are saved; this detector has no other settings.
             if (form.ShowDialog() == DialogResult.OK)
                 Message.SetXmlParam(AREA, FigureFactory.FiguresToData(form.Figures));
+            form.Dispose();
         }
     }
 }

@@ -84,7 +84,8 @@ namespace DetectorExt.GUI
             var lampRect = new Rectangle(rect.Left + 20, rect.Top, rect.Width - 20, rect.Height);
             // Captions are 1-based lamp numbers, so the colour index starts at 0.
             var index = int.Parse(cell.Text) - 1;
-            e.Graphics.FillRectangle(new SolidBrush(indexToColor(index)), lampRect);
+            using (var brush = new SolidBrush(indexToColor(index)))
+                e.Graphics.FillRectangle(brush, lampRect);
         }
 
         private void onNeedFigure(object sender, FigureController<int>.NeedFigureArgs e)
