@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using DetectorExt.GUI;
+using Figures.GUI;
 using Host;
 using Xunit;
 using static DetectorExt.Tests.Dialogs;
@@ -23,6 +24,13 @@ namespace DetectorExt.Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+        }
+
+        [Fact]
+        public void BeforeTheFirstFrameTheWholeAreaIsBackground()
+        {
+            using (var video = new VideoControl())
+                Assert.Equal(new[] { video.ClientRectangle }, video.BackgroundRectangles);
         }
 
         [Fact]

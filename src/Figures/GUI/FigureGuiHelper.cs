@@ -178,7 +178,7 @@ namespace Figures.GUI
             var figure = (Implementation.TrapeziumFigure)p.Figure;
 
             // Uses only the colour of the outline pen so the dashed overlays stay one pixel wide;
-            // this pen is not disposed.
+            // this pen is disposed at the end.
             var pen = new Pen(p.Colors.Pen.Color);
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
@@ -203,6 +203,7 @@ namespace Figures.GUI
             {
                 p.Graphics.DrawPolygon(pen, points.ToArray());
             }
+            pen.Dispose();
         }
 
         private static void drawSectoredRectangle(DrawParams p)

@@ -76,12 +76,14 @@ namespace Figures.GUI
         void videoReceiver_OnBitmap(object sender, Client.BitmapEventArgs e)
         {
             // Frames arrive off the UI thread and are marshalled to it; frames that come before
-            // the handle exists are dropped.
+            // the handle exists are dropped and disposed.
             if (IsHandleCreated)
             {
                 MethodInvoker action = () => onFrame(e.Image);
                 BeginInvoke(action);
             }
+            else
+                e.Image.Dispose();
         }
 
         /// <summary>
@@ -131,7 +133,7 @@ namespace Figures.GUI
             get
             {
                 var frameRect = FrameRectangle;
-                if (!frameRect.IsEmpty)
+                if (HasFrame && !frameRect.IsEmpty)
                 {
                     var size = this.ClientSize;
                     // The four strips around the frame may overlap; empty ones are dropped so no
@@ -144,8 +146,8 @@ namespace Figures.GUI
                     };
                     return list.FindAll((rct) => rct.Width > 0 && rct.Height > 0);
                 }
-                // Reached only for an empty client area, where the whole client rectangle is
-                // cleared.
+                // Reached with no frame yet or an empty client area, where the whole client
+                // rectangle is cleared.
                 return new List<Rectangle> { ClientRectangle };
             }
         }
@@ -167,6 +169,11 @@ namespace Figures.GUI
                 _videoReceiver.Dispose();
                 _videoReceiver = null;
             }
+            if (HasFrame)
+            {
+                _image.Dispose();
+                _image = null;
+            }
             base.Dispose(disposing);
         }
 
@@ -183,8 +190,8 @@ namespace Figures.GUI
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            Brush bgBrush = new SolidBrush(this.BackColor);
-            this.BackgroundRectangles.ForEach((rct) => e.Graphics.FillRectangle(bgBrush, rct));
+            using (Brush bgBrush = new SolidBrush(this.BackColor))
+                this.BackgroundRectangles.ForEach((rct) => e.Graphics.FillRectangle(bgBrush, rct));
         }
 
         private void onFrame(Bitmap bmp)

@@ -43,7 +43,7 @@ namespace Figures.Plugin
         /// <summary>
         /// The base plugin provides no control.
         /// </summary>
-        public Control GetControl()
+        public virtual Control GetControl()
         {
             return null;
         }
