@@ -77,13 +77,13 @@ namespace DetectorExt.GUI
             return cell;
         }
 
-        static void paintLamp(CheckBox cell, PaintEventArgs e)
+        static void paintLamp(CheckBox toggle, PaintEventArgs e)
         {
-            var rect = cell.ClientRectangle;
+            var rect = toggle.ClientRectangle;
             rect.Inflate(-5, -5);
             var lampRect = new Rectangle(rect.Left + 20, rect.Top, rect.Width - 20, rect.Height);
             // Captions are 1-based lamp numbers, so the colour index starts at 0.
-            var index = int.Parse(cell.Text) - 1;
+            var index = int.Parse(toggle.Text) - 1;
             using (var brush = new SolidBrush(indexToColor(index)))
                 e.Graphics.FillRectangle(brush, lampRect);
         }

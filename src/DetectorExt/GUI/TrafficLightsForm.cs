@@ -187,14 +187,14 @@ namespace DetectorExt.GUI
         void onDrawFigure(object sender, DrawFigureEventArgs e)
         {
             // получаем ID фигуры
-            var index = _controller.GetFigureType(e.Figure);
+            var figureType = _controller.GetFigureType(e.Figure);
             // фигура не относится ни к одной ячейке - рисуем как есть
-            if (index == ETrafficLights.NONE)
+            if (figureType == ETrafficLights.NONE)
                 return;
 
             // Every cell in _cells is a TrafficLightsCell, so the cast never yields null for a key
             // other than NONE.
-            var cell = _cells[index] as TrafficLightsCell;
+            var cell = _cells[figureType] as TrafficLightsCell;
             // присваиваем фигуре цвет ячейки
             e.Colors = getPenBrush(cell.Color);
         }

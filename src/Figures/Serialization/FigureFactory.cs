@@ -63,15 +63,15 @@ namespace Figures.Serialization
         {
             // Only key vertices are stored, so derived geometry is rebuilt by Setup when loading;
             // figures not derived from AbstractFigure are saved without vertices.
-            var figureData = figure as AbstractFigure;
+            var abstractFigure = figure as AbstractFigure;
             return new FigureData
             {
                 Id = figure.Id,
                 Caption = figure.Caption,
                 Guid = figure.Guid,
                 FigureType = figure.GetType().Name,
-                Vertices = figureData == null ? null :
-                    figureData.KeyVertices.ConvertAll<VertexData>((vertex) => vertexToData(vertex)).ToArray()
+                Vertices = abstractFigure == null ? null :
+                    abstractFigure.KeyVertices.ConvertAll<VertexData>((vertex) => vertexToData(vertex)).ToArray()
 
             };
         }
