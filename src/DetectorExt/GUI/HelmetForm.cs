@@ -171,7 +171,7 @@ namespace DetectorExt.GUI
 			{
 				this.SafeAction(delegate
 				{
-					this.numHistory.Value = (decimal)value;
+					this.numHistory.Value = value;
 				});
 			}
 		}
@@ -187,7 +187,7 @@ namespace DetectorExt.GUI
 			{
 				this.SafeAction(delegate
 				{
-					this.numThreshold.Value = (decimal)value;
+					this.numThreshold.Value = value;
 				});
 			}
 		}
@@ -203,7 +203,7 @@ namespace DetectorExt.GUI
 			{
 				this.SafeAction(delegate
 				{
-					this.numMedianBlurRate.Value = (decimal)value;
+					this.numMedianBlurRate.Value = value;
 				});
 			}
 		}
@@ -219,7 +219,7 @@ namespace DetectorExt.GUI
 			{
 				this.SafeAction(delegate
 				{
-					this.numMinArea.Value = (decimal)value;
+					this.numMinArea.Value = value;
 				});
 			}
 		}
@@ -254,7 +254,7 @@ namespace DetectorExt.GUI
 			{
 				this.SafeAction(delegate
 				{
-					this.numPredictionIterations.Value = (decimal)value;
+					this.numPredictionIterations.Value = value;
 				});
 			}
 		}

@@ -212,9 +212,7 @@ namespace Figures.GUI
             var figure = p.Figure as Implementation.SectoredRectangleFigure;
             if (figure != null && points != null)
             {
-                // Recomputes the contour rather than reusing the checked list; both come from the
-                // same vertices.
-                drawContour(p, getPoints(p), true);
+                drawContour(p, points, true);
 
                 // Exactly two sectors are drawn, labelled 1 and 2.
                 for (int i = 0; i < 2; i++)

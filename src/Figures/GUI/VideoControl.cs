@@ -110,7 +110,7 @@ namespace Figures.GUI
                 {
                     var clientSize = this.ClientSize;
                     return new Rectangle(
-                        new Point((clientSize.Width - frameSize.Width) / 2, (this.ClientSize.Height - frameSize.Height) / 2),
+                        new Point((clientSize.Width - frameSize.Width) / 2, (clientSize.Height - frameSize.Height) / 2),
                         frameSize);
                 }
 
