@@ -21,9 +21,9 @@ namespace DetectorExt.GUI
 		/// </summary>
 		private static readonly Dictionary<int, int> DIRECTION_MAP = new Dictionary<int, int>()
 		{
-			{DIRECTION_BOTH, 0},
-			{DIRECTION_TO, 1},
-			{DIRECTION_FROM, 2}
+			{DIRECTION_BOTH, COMBO_BOTH},
+			{DIRECTION_TO, COMBO_TO},
+			{DIRECTION_FROM, COMBO_FROM}
 		};
 		private const int COMBO_BOTH = 0;
 		private const int COMBO_TO = 1;
